@@ -272,14 +272,16 @@ namespace VCardFromCSV
             try
             {
                 dataGridView1.Rows.Clear();
+                // The CSV field names are fixed, so only the mapping column stays editable.
+                // Set before the rows are added, so that no name cell is opened for editing while
+                // empty and then commits that empty text over the name.
+                dataGridView1.Columns[0].ReadOnly = true;
                 foreach (DataGridViewColumn dgvCol in dataGridView2.Columns)
                 {
                     dataGridView1.Rows.Add();
                     dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[0].Value = dgvCol.HeaderText;
                     dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[1].Value = " Please Select";
                 }
-                // The CSV field names are fixed, so only the mapping column stays editable.
-                dataGridView1.Columns[0].ReadOnly = true;
             }
             catch { }
         }
