@@ -34,11 +34,9 @@ namespace VCardFromCSV
             Close();
         }
 
-        // Application.Exit would ask the hidden main window to close, and MainForm cancels every
-        // close and shows this window again, so the process is ended directly.
         private void Feedback_FormClosed(object sender, FormClosedEventArgs e)
         {
-            Environment.Exit(0);
+            Application.Exit();
         }
 
         private void InitializeComponent()

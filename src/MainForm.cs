@@ -223,6 +223,7 @@ namespace VCardFromCSV
                 // The form passes itself in, so the dialog can set GCSVName for timer2 to pick up.
                 BrowseForm frm = new BrowseForm(this);
                 frm.ShowDialog();
+                frm.Dispose();
             }
         }
 
@@ -305,9 +306,12 @@ namespace VCardFromCSV
                     string[] colFields = csvReader.ReadFields();
                     foreach (string column in colFields)
                     {
-                        // Duplicate or empty header names make Columns.Add throw, which ends the
-                        // read through the catch below.
-                        DataColumn datacolumn = new DataColumn(column);
+                        // A repeated header name gets a number, as Columns.Add throws on a
+                        // duplicate; an empty one is named by Columns.Add.
+                        string name = column;
+                        for (int n = 2; csvData.Columns.Contains(name); n++)
+                            name = column + " " + n;
+                        DataColumn datacolumn = new DataColumn(name);
                         datacolumn.AllowDBNull = true;
                         csvData.Columns.Add(datacolumn);
                     }
@@ -316,9 +320,10 @@ namespace VCardFromCSV
                         string[] fieldData = csvReader.ReadFields();
                         //Making null value as empty
                         DataRow dr = csvData.NewRow();
-                        // A record with more fields than the header row throws on dr[i] and stops
-                        // the read there. A record with fewer fields leaves the remaining cells
-                        // null.
+                        // A record with more fields than the header row adds unnamed columns for
+                        // the rest. A record with fewer fields leaves the remaining cells null.
+                        while (csvData.Columns.Count < fieldData.Length)
+                            csvData.Columns.Add();
                         for (int i = 0; i < fieldData.Length; i++)
                         {
                             if (fieldData[i] == null)
@@ -415,17 +420,20 @@ namespace VCardFromCSV
                 frm.MyDataTable = MyDataTable;
                 frm.lstMapping = lstMapping;
                 frm.ShowDialog();
+                frm.Dispose();
 
             }
             catch { }
         }
 
         /// <summary>
-        /// Closing is always cancelled. The form is hidden and a feedback window is shown instead,
-        /// so ending the process depends on that window.
+        /// A close by the user is cancelled. The form is hidden and a feedback window is shown
+        /// instead, so ending the process depends on that window.
         /// </summary>
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             Feedback objFeed = new Feedback();
             objFeed.Show();
@@ -492,6 +500,7 @@ namespace VCardFromCSV
         {
             About abt = new About();
             abt.ShowDialog();
+            abt.Dispose();
         }
 
         private void helpToolStripMenuItem_Click(object sender, EventArgs e)

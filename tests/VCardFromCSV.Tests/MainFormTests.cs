@@ -113,11 +113,13 @@ namespace VCardFromCSV.Tests
         }
 
         [Fact]
-        public void CsvLoadKeepsTheRecordsBeforeOneWithTooManyFields()
+        public void CsvLoadKeepsEveryRecordWhenAHeaderRepeatsOrARecordHasTooManyFields()
         {
-            DataTable table = (DataTable)Call(null, "GetDataTableFromCSVFile", TempFile("A,B\r\n1,2\r\n3,4,5\r\n6,7\r\n"));
+            DataTable table = (DataTable)Call(null, "GetDataTableFromCSVFile", TempFile("A,B,A\r\n1,2,3\r\n4,5,6,7\r\n8,9,10\r\n"));
 
-            Assert.Equal(new object[] { "1" }, table.Rows.Cast<DataRow>().Select(row => row[0]));
+            Assert.Equal(new[] { "A", "B", "A 2", "Column1" }, table.Columns.Cast<DataColumn>().Select(column => column.ColumnName));
+            Assert.Equal(new object[] { "1", "4", "8" }, table.Rows.Cast<DataRow>().Select(row => row[0]));
+            Assert.Equal("7", table.Rows[1][3]);
         }
 
         [Fact]
