@@ -120,7 +120,7 @@ namespace VCardFromCSV
         /// <summary>
         /// Until a file is loaded, both grids show 27 placeholder rows so the layout is not empty.
         /// </summary>
-        private void FirstForm_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             dataGridView2.Columns.Add("Select VCF File", "Select VCF File");
             dataGridView2.Columns[0].Width = dataGridView2.Width - 10;
@@ -909,7 +909,7 @@ namespace VCardFromCSV
             this.Text = "Bellano CSV to VCard Converter – Trial Version";
             this.WindowState = FormWindowState.Maximized;
             this.FormClosing += new FormClosingEventHandler(this.MainForm_FormClosing);
-            this.Load += new EventHandler(this.FirstForm_Load);
+            this.Load += new EventHandler(this.MainForm_Load);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.toolStrip1.ResumeLayout(false);
