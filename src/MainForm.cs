@@ -61,7 +61,7 @@ namespace VCardFromCSV
         private Panel panel2;
         private DataGridView dataGridView2;
         private DataGridView dataGridView1;
-        private ToolStripMenuItem fToolStripMenuItem;
+        private ToolStripMenuItem fileToolStripMenuItem;
         private ToolStripMenuItem aboutToolStripMenuItem;
         private System.Windows.Forms.Timer timer2;
         private System.Windows.Forms.Timer timer1;
@@ -536,7 +536,7 @@ namespace VCardFromCSV
             DataGridViewCellStyle dataGridViewCellStyle3 = new DataGridViewCellStyle();
             DataGridViewCellStyle dataGridViewCellStyle4 = new DataGridViewCellStyle();
             this.menuStrip1 = new MenuStrip();
-            this.fToolStripMenuItem = new ToolStripMenuItem();
+            this.fileToolStripMenuItem = new ToolStripMenuItem();
             this.exportToolStripMenuItem = new ToolStripMenuItem();
             this.buyNowToolStripMenuItem = new ToolStripMenuItem();
             this.supportToolStripMenuItem = new ToolStripMenuItem();
@@ -581,7 +581,7 @@ namespace VCardFromCSV
             this.menuStrip1.BackColor = Color.FromArgb(228, 237, 254);
             this.menuStrip1.BackgroundImage = ((Image)(resources.GetObject("menuStrip1.BackgroundImage")));
             this.menuStrip1.Items.AddRange(new ToolStripItem[] {
-            this.fToolStripMenuItem,
+            this.fileToolStripMenuItem,
             this.aboutToolStripMenuItem});
             this.menuStrip1.Location = new Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -589,16 +589,16 @@ namespace VCardFromCSV
             this.menuStrip1.TabIndex = 0;
             this.menuStrip1.Text = "menuStrip1";
             // 
-            // fToolStripMenuItem
+            // fileToolStripMenuItem
             // 
-            this.fToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
+            this.fileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
             this.exportToolStripMenuItem,
             this.buyNowToolStripMenuItem,
             this.supportToolStripMenuItem});
-            this.fToolStripMenuItem.Image = ((Image)(resources.GetObject("fToolStripMenuItem.Image")));
-            this.fToolStripMenuItem.Name = "fToolStripMenuItem";
-            this.fToolStripMenuItem.Size = new Size(51, 20);
-            this.fToolStripMenuItem.Text = "File";
+            this.fileToolStripMenuItem.Image = ((Image)(resources.GetObject("fileToolStripMenuItem.Image")));
+            this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
+            this.fileToolStripMenuItem.Size = new Size(51, 20);
+            this.fileToolStripMenuItem.Text = "File";
             // 
             // exportToolStripMenuItem
             // 
