@@ -47,15 +47,15 @@ namespace VCardFromCSV
         private ToolStripSeparator toolStripSeparator2;
         private ToolStripButton btnSave;
         private ToolStripSeparator toolStripSeparator3;
-        private ToolStripButton toolStripButton1;
+        private ToolStripButton btnBuy;
         private ToolStripSeparator toolStripSeparator4;
-        private ToolStripButton toolStripButton2;
+        private ToolStripButton btnSupport;
         private ToolStripSeparator toolStripSeparator5;
         private ToolStripButton btnHelp;
         private ToolStripSeparator toolStripSeparator6;
-        private ToolStripButton toolStripButton3;
+        private ToolStripButton btnLiveChat;
         private ToolStripSeparator toolStripSeparator7;
-        private ToolStripButton toolStripButton4;
+        private ToolStripButton btnClose;
         private Panel panel1;
         private SplitContainer splitContainer1;
         private Panel panel2;
@@ -440,12 +440,12 @@ namespace VCardFromCSV
             this.Hide();
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void btnBuy_Click(object sender, EventArgs e)
         {
             Process.Start("http://www.vendor.example/buy-csv-to-vcard-converter");
         }
 
-        private void toolStripButton2_Click(object sender, EventArgs e)
+        private void btnSupport_Click(object sender, EventArgs e)
         {
             try
             {
@@ -454,7 +454,7 @@ namespace VCardFromCSV
             catch { }
         }
 
-        private void toolStripButton3_Click(object sender, EventArgs e)
+        private void btnLiveChat_Click(object sender, EventArgs e)
         {
             try
             {
@@ -472,7 +472,7 @@ namespace VCardFromCSV
             catch { }
         }
 
-        private void toolStripButton4_Click(object sender, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -550,15 +550,15 @@ namespace VCardFromCSV
             this.toolStripSeparator2 = new ToolStripSeparator();
             this.btnSave = new ToolStripButton();
             this.toolStripSeparator3 = new ToolStripSeparator();
-            this.toolStripButton1 = new ToolStripButton();
+            this.btnBuy = new ToolStripButton();
             this.toolStripSeparator4 = new ToolStripSeparator();
-            this.toolStripButton2 = new ToolStripButton();
+            this.btnSupport = new ToolStripButton();
             this.toolStripSeparator5 = new ToolStripSeparator();
             this.btnHelp = new ToolStripButton();
             this.toolStripSeparator6 = new ToolStripSeparator();
-            this.toolStripButton3 = new ToolStripButton();
+            this.btnLiveChat = new ToolStripButton();
             this.toolStripSeparator7 = new ToolStripSeparator();
-            this.toolStripButton4 = new ToolStripButton();
+            this.btnClose = new ToolStripButton();
             this.panel1 = new Panel();
             this.splitContainer1 = new SplitContainer();
             this.dataGridView2 = new DataGridView();
@@ -679,15 +679,15 @@ namespace VCardFromCSV
             this.toolStripSeparator2,
             this.btnSave,
             this.toolStripSeparator3,
-            this.toolStripButton1,
+            this.btnBuy,
             this.toolStripSeparator4,
-            this.toolStripButton2,
+            this.btnSupport,
             this.toolStripSeparator5,
             this.btnHelp,
             this.toolStripSeparator6,
-            this.toolStripButton3,
+            this.btnLiveChat,
             this.toolStripSeparator7,
-            this.toolStripButton4});
+            this.btnClose});
             this.toolStrip1.Location = new Point(0, 24);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.RenderMode = ToolStripRenderMode.System;
@@ -728,15 +728,15 @@ namespace VCardFromCSV
             this.toolStripSeparator3.Size = new Size(6, 35);
             this.toolStripSeparator3.TextDirection = ToolStripTextDirection.Vertical270;
             // 
-            // toolStripButton1
+            // btnBuy
             // 
-            this.toolStripButton1.Image = ((Image)(resources.GetObject("toolStripButton1.Image")));
-            this.toolStripButton1.ImageTransparentColor = Color.Magenta;
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Size = new Size(55, 32);
-            this.toolStripButton1.Text = "Buy";
-            this.toolStripButton1.TextDirection = ToolStripTextDirection.Horizontal;
-            this.toolStripButton1.Click += new EventHandler(this.toolStripButton1_Click);
+            this.btnBuy.Image = ((Image)(resources.GetObject("btnBuy.Image")));
+            this.btnBuy.ImageTransparentColor = Color.Magenta;
+            this.btnBuy.Name = "btnBuy";
+            this.btnBuy.Size = new Size(55, 32);
+            this.btnBuy.Text = "Buy";
+            this.btnBuy.TextDirection = ToolStripTextDirection.Horizontal;
+            this.btnBuy.Click += new EventHandler(this.btnBuy_Click);
             // 
             // toolStripSeparator4
             // 
@@ -744,15 +744,15 @@ namespace VCardFromCSV
             this.toolStripSeparator4.Size = new Size(6, 35);
             this.toolStripSeparator4.TextDirection = ToolStripTextDirection.Vertical270;
             // 
-            // toolStripButton2
+            // btnSupport
             // 
-            this.toolStripButton2.Image = ((Image)(resources.GetObject("toolStripButton2.Image")));
-            this.toolStripButton2.ImageTransparentColor = Color.Magenta;
-            this.toolStripButton2.Name = "toolStripButton2";
-            this.toolStripButton2.Size = new Size(75, 32);
-            this.toolStripButton2.Text = "Support";
-            this.toolStripButton2.TextDirection = ToolStripTextDirection.Horizontal;
-            this.toolStripButton2.Click += new EventHandler(this.toolStripButton2_Click);
+            this.btnSupport.Image = ((Image)(resources.GetObject("btnSupport.Image")));
+            this.btnSupport.ImageTransparentColor = Color.Magenta;
+            this.btnSupport.Name = "btnSupport";
+            this.btnSupport.Size = new Size(75, 32);
+            this.btnSupport.Text = "Support";
+            this.btnSupport.TextDirection = ToolStripTextDirection.Horizontal;
+            this.btnSupport.Click += new EventHandler(this.btnSupport_Click);
             // 
             // toolStripSeparator5
             // 
@@ -776,15 +776,15 @@ namespace VCardFromCSV
             this.toolStripSeparator6.Size = new Size(6, 35);
             this.toolStripSeparator6.TextDirection = ToolStripTextDirection.Vertical270;
             // 
-            // toolStripButton3
+            // btnLiveChat
             // 
-            this.toolStripButton3.Image = ((Image)(resources.GetObject("toolStripButton3.Image")));
-            this.toolStripButton3.ImageTransparentColor = Color.Magenta;
-            this.toolStripButton3.Name = "toolStripButton3";
-            this.toolStripButton3.Size = new Size(82, 32);
-            this.toolStripButton3.Text = "Live Chat";
-            this.toolStripButton3.TextDirection = ToolStripTextDirection.Horizontal;
-            this.toolStripButton3.Click += new EventHandler(this.toolStripButton3_Click);
+            this.btnLiveChat.Image = ((Image)(resources.GetObject("btnLiveChat.Image")));
+            this.btnLiveChat.ImageTransparentColor = Color.Magenta;
+            this.btnLiveChat.Name = "btnLiveChat";
+            this.btnLiveChat.Size = new Size(82, 32);
+            this.btnLiveChat.Text = "Live Chat";
+            this.btnLiveChat.TextDirection = ToolStripTextDirection.Horizontal;
+            this.btnLiveChat.Click += new EventHandler(this.btnLiveChat_Click);
             // 
             // toolStripSeparator7
             // 
@@ -792,15 +792,15 @@ namespace VCardFromCSV
             this.toolStripSeparator7.Size = new Size(6, 35);
             this.toolStripSeparator7.TextDirection = ToolStripTextDirection.Vertical270;
             // 
-            // toolStripButton4
+            // btnClose
             // 
-            this.toolStripButton4.Image = ((Image)(resources.GetObject("toolStripButton4.Image")));
-            this.toolStripButton4.ImageTransparentColor = Color.Magenta;
-            this.toolStripButton4.Name = "toolStripButton4";
-            this.toolStripButton4.Size = new Size(63, 32);
-            this.toolStripButton4.Text = "Close";
-            this.toolStripButton4.TextDirection = ToolStripTextDirection.Horizontal;
-            this.toolStripButton4.Click += new EventHandler(this.toolStripButton4_Click);
+            this.btnClose.Image = ((Image)(resources.GetObject("btnClose.Image")));
+            this.btnClose.ImageTransparentColor = Color.Magenta;
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new Size(63, 32);
+            this.btnClose.Text = "Close";
+            this.btnClose.TextDirection = ToolStripTextDirection.Horizontal;
+            this.btnClose.Click += new EventHandler(this.btnClose_Click);
             // 
             // panel1
             // 

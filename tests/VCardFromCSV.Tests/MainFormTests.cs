@@ -195,7 +195,7 @@ namespace VCardFromCSV.Tests
         {
             MainForm frm = Start();
 
-            ((ToolStripButton)Field(frm, "toolStripButton4")).PerformClick();
+            ((ToolStripButton)Field(frm, "btnClose")).PerformClick();
 
             Assert.False(frm.Visible);
             Assert.False(frm.IsDisposed);
